@@ -540,6 +540,7 @@ namespace WpfApplication10
             // These coordinates and sizes repeat the starting values in level2.xaml and must be
             // kept in step with them.
             Canvas.SetTop(imgCat, 580);
+            Canvas.SetLeft(imgCat, 320);
             imgCat.Width = 44;
             imgCat.Height = 150;
             imgBomba1.Visibility = Visibility.Visible;

@@ -14,8 +14,8 @@ namespace WpfApplication10.Tests;
 /// </summary>
 public class BuildOutputTests
 {
-    static readonly string Root = FindRoot();
-    static readonly string Src = Path.Combine(Root, "src");
+    internal static readonly string Root = FindRoot();
+    internal static readonly string Src = Path.Combine(Root, "src");
     // The game is built in the same configuration as these tests.
     static readonly string ExeDir = Path.Combine(Src, "bin",
         new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/', '\\')).Parent!.Name, "net48");

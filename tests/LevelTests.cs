@@ -50,6 +50,38 @@ public class LevelTests
         }
     }
 
+    /// <summary>
+    /// An Image without Source, or an element without a size and a place, cannot be seen or
+    /// clicked; one that another covers cannot be clicked either.
+    /// </summary>
+    [Fact]
+    public void EachClickableElementIsShownApartAndEachLinkLeadsSomewhere()
+    {
+        foreach (var view in Views)
+        {
+            var file = Path.GetFileName(view);
+            var elements = XDocument.Load(view).Descendants().ToList();
+            var boxes = new List<(string? Name, double Left, double Top, double Right, double Bottom)>();
+            foreach (var e in elements.Where(e => e.Name.LocalName is "Image" or "Button"
+                && e.Attributes().Any(a => a.Name.LocalName is "Click" or "MouseDown" or "MouseEnter")))
+            {
+                var name = (string?)e.Attribute("Name");
+                string Get(string attribute) =>
+                    (string?)e.Attribute(attribute) ?? throw new Xunit.Sdk.XunitException($"{file}: {name} has no {attribute}");
+                Get(e.Name.LocalName == "Image" ? "Source" : "Content");
+                double left = double.Parse(Get("Canvas.Left")), top = double.Parse(Get("Canvas.Top"));
+                (string? Name, double Left, double Top, double Right, double Bottom) box =
+                    (name, left, top, left + double.Parse(Get("Width")), top + double.Parse(Get("Height")));
+                foreach (var other in boxes)
+                    Assert.False(box.Left < other.Right && other.Left < box.Right && box.Top < other.Bottom && other.Top < box.Bottom,
+                        $"{file}: {name} and {other.Name} overlap");
+                boxes.Add(box);
+            }
+            foreach (var link in elements.Where(e => e.Name.LocalName == "Hyperlink"))
+                Assert.True(link.Attribute("NavigateUri") != null && link.Value.Trim() != "", $"{file}: a link has no address or text");
+        }
+    }
+
     static Dictionary<(string Name, string Property), string> Changes(string code)
     {
         var changes = new Dictionary<(string, string), string>();

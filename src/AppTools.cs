@@ -9,7 +9,7 @@ namespace WpfApplication10
     public class AppTools
     {
         /// <summary>
-        /// Plays a sound file given by a path relative to the program's folder.
+        /// Plays a sound file such as "sunete/blip.wav" with a MediaPlayer, as level2 does inline.
         /// </summary>
         public void PlaySound(string path)
         {

@@ -14,7 +14,7 @@ namespace WpfApplication10.Tests;
 /// </summary>
 public class BuildOutputTests
 {
-    internal static readonly string Root = FindRoot();
+    static readonly string Root = FindRoot();
     internal static readonly string Src = Path.Combine(Root, "src");
     // The game is built in the same configuration as these tests.
     static readonly string ExeDir = Path.Combine(Src, "bin",

@@ -537,6 +537,10 @@ namespace WpfApplication10
         
         private void btnRestart_Click(object sender, RoutedEventArgs e)
         {
+            // A click pumped by DoEvents while a bomb is in flight (b set, end not yet) is ignored;
+            // the flight would otherwise go on after the reset and damage the restored wall.
+            if (b1 != end1 || b2 != end2 || b3 != end3)
+                return;
             // These coordinates and sizes repeat the starting values in level2.xaml and must be
             // kept in step with them.
             Canvas.SetTop(imgCat, 580);

@@ -16,17 +16,17 @@ namespace WpfApplication10
     public partial class Level2 : Window
     {
         /// <summary>
-        /// b1–b3 are set when a bomb's flight starts. end1–end3 are set when its explosion has
-        /// finished. c1 is set when the cat's climb starts, and poz holds the cat's current top
-        /// during the climb. All of them go back to 0 in the constructor and on restart.
+        /// A bomb's Launched flag is set when its flight starts, its Exploded flag when its explosion
+        /// has finished. clickOnCat is set when the cat's climb starts, and poz holds the cat's current
+        /// top during the climb. All of them go back to 0 in the constructor and on restart.
         /// </summary>
-        int b1, b2, b3, end1, end2, end3, poz, c1;
+        int bomb1Launched, bomb2Launched, bomb3Launched, bomb1Exploded, bomb2Exploded, bomb3Exploded, poz, clickOnCat;
         AppTools tools;
         public Level2()
         {
             InitializeComponent();
-            b1 = 0; b2 = 0; b3 = 0; end1 = 0; end2 = 0; end3 = 0; 
-            c1 = 0;
+            bomb1Launched = 0; bomb2Launched = 0; bomb3Launched = 0; bomb1Exploded = 0; bomb2Exploded = 0; bomb3Exploded = 0; 
+            clickOnCat = 0;
             tools = new AppTools();
         }
 
@@ -49,12 +49,12 @@ namespace WpfApplication10
 
         private void imgBomba1_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (b1 == 1)
+            if (bomb1Launched == 1)
                 return;
             // The flag is set before the first DoEvents because DoEvents also pumps mouse input. A
             // second click on this bomb during its flight would otherwise start the same animation
             // again inside this one.
-            b1 = 1;
+            bomb1Launched = 1;
             Canvas.SetTop(imgBomba1, 625);
             DoEvents();
             Canvas.SetTop(imgBomba1, 615);
@@ -161,9 +161,9 @@ namespace WpfApplication10
             bmp.EndInit();
             imgWall.Source = bmp;
 
-            // end1 is set only after the wall image has been swapped, so bomb 2 can never act on
-            // an undamaged wall.
-            end1 = 1;
+            // bomb1Exploded is set only after the wall image has been swapped, so bomb 2 can never act
+            // on an undamaged wall.
+            bomb1Exploded = 1;
             label1.Visibility = Visibility.Hidden;
         }
 
@@ -174,14 +174,14 @@ namespace WpfApplication10
 
         private void imgBomba2_MouseDown(object sender, MouseButtonEventArgs e)
         { 
-            // Bomb 2 responds only once bomb 1 has fully exploded (end1 is set last in its
-            // handler). Clicks before that are silently ignored and do not set b2, so the bomb can
-            // still be launched later.
-            if (end1 == 1)
+            // Bomb 2 responds only once bomb 1 has fully exploded (bomb1Exploded is set last in its
+            // handler). Clicks before that are silently ignored and do not set bomb2Launched, so the
+            // bomb can still be launched later.
+            if (bomb1Exploded == 1)
             { 
-            if (b2 == 1)
+            if (bomb2Launched == 1)
                 return;
-            b2 = 1;
+            bomb2Launched = 1;
             Canvas.SetTop(imgBomba2, 625);
             DoEvents();
             Canvas.SetTop(imgBomba2, 615);
@@ -299,19 +299,19 @@ namespace WpfApplication10
             bmp.EndInit();
             imgWall.Source = bmp;
 
-            end2 = 1;
+            bomb2Exploded = 1;
             label2.Visibility = Visibility.Hidden;
         }
         }
         private void imgBomba3_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // Bomb 3 is gated on end2 the same way, so the three bombs can only go off in the
-            // order 1, 2, 3.
-            if (end2 == 1)
+            // Bomb 3 is gated on bomb2Exploded the same way, so the three bombs can only go off in
+            // the order 1, 2, 3.
+            if (bomb2Exploded == 1)
             { 
-            if (b3 == 1)
+            if (bomb3Launched == 1)
                 return;
-            b3 = 1;
+            bomb3Launched = 1;
             Canvas.SetTop(imgBomba3, 625);
             DoEvents();
             Canvas.SetTop(imgBomba3, 615);
@@ -444,7 +444,7 @@ namespace WpfApplication10
             bmp.EndInit();
             imgWall.Source = bmp;
 
-            end3 = 1;
+            bomb3Exploded = 1;
             label3.Visibility = Visibility.Hidden;
         }
         }
@@ -455,14 +455,14 @@ namespace WpfApplication10
             MediaPlayer sound = new MediaPlayer();
             sound.Open(new Uri("sunete/cat_meow_x.wav", UriKind.Relative));
             sound.Play();
-            if (c1 == 1)
+            if (clickOnCat == 1)
                 return;
-            if (end3 == 0)
+            if (bomb3Exploded == 0)
                 return;
             poz = 580;
-            // c1 is set before the climb loop because DoEvents pumps clicks; without it, a click
-            // during the climb would restart the climb from 580.
-            c1 = 1;
+            // clickOnCat is set before the climb loop because DoEvents pumps clicks; without it, a
+            // click during the climb would restart the climb from 580.
+            clickOnCat = 1;
             // poz starts at 580 and drops by 10 while it is above 141. The climb therefore takes
             // 44 steps and ends with the cat's top at 140, just above the wall's top edge at 100
             // plus the height of the wall image.
@@ -537,9 +537,9 @@ namespace WpfApplication10
         
         private void btnRestart_Click(object sender, RoutedEventArgs e)
         {
-            // A click pumped by DoEvents while a bomb is in flight (b set, end not yet) is ignored;
+            // A click pumped by DoEvents while a bomb is in flight (launched, not yet exploded) is ignored;
             // the flight would otherwise go on after the reset and damage the restored wall.
-            if (b1 != end1 || b2 != end2 || b3 != end3)
+            if (bomb1Launched != bomb1Exploded || bomb2Launched != bomb2Exploded || bomb3Launched != bomb3Exploded)
                 return;
             // These coordinates and sizes repeat the starting values in level2.xaml and must be
             // kept in step with them.
@@ -568,7 +568,7 @@ namespace WpfApplication10
 
             // Clearing the flags re-arms every handler. poz needs no reset because the climb
             // always reloads it from 580.
-            b1 = 0; b2 = 0; b3 = 0; end1 = 0; end2 = 0; end3 = 0; c1 = 0;
+            bomb1Launched = 0; bomb2Launched = 0; bomb3Launched = 0; bomb1Exploded = 0; bomb2Exploded = 0; bomb3Exploded = 0; clickOnCat = 0;
 
             imgF1.Visibility = Visibility.Visible;
             imgF2.Visibility = Visibility.Visible;

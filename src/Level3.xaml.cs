@@ -34,10 +34,9 @@ namespace WpfApplication10
             // Set before the loop because DoEvents lets further clicks through mid-animation; a
             // second click returns instead of moving the image again.
             podjos = true;
-            int i = 0;
             tools.PlaySound("sunete/creak_x.wav");
             // Eleven steps of 5 px lift the image 55 px in about 1.3 s.
-            for (i = 0; i <= 10; i++)
+            for (int i = 0; i <= 10; i++)
             {
                 Canvas.SetTop(image3, Canvas.GetTop(image3) - 5);
                 DoEvents(116);
@@ -70,9 +69,8 @@ namespace WpfApplication10
         {
             if (podsus) return;
             podsus = true;
-            int i = 0;
             tools.PlaySound("sunete/creak_x.wav");
-            for (i = 0; i <= 10; i++)
+            for (int i = 0; i <= 10; i++)
             {
                
                
@@ -97,11 +95,10 @@ namespace WpfApplication10
             // only once until restart.
             if (podjos && podsus )
             {
-                int i = 0;
                 if (clickOnCat) return;
                 clickOnCat = true;
                 // Forty-eight steps of 10 px raise the cat 480 px over about 2.4 s.
-                for (i = 0; i <= 47; i++)
+                for (int i = 0; i <= 47; i++)
                 {
 
                     Canvas.SetTop(image1, Canvas.GetTop(image1) - 10);

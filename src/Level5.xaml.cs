@@ -124,7 +124,7 @@ namespace WpfApplication10
             {
                 // DoEvents lets a new click re-enter during the loop; setting the flag first makes
                 // that call return.
-                if (catMoved == true) { return; }
+                if (catMoved) { return; }
                 catMoved = true;
                 // 51 steps of 10 lift the cat 510 units in about a second.
                 while (i <= 50)

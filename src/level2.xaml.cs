@@ -43,7 +43,6 @@ namespace WpfApplication10
             }
             catch 
             {
-                ;
             }
         }
 

@@ -23,7 +23,7 @@ namespace WpfApplication10
             catMoved = false;
         }
 
-        private void image5_ImageFailed(object sender, ExceptionRoutedEventArgs e)
+        private void imgSheep4_ImageFailed(object sender, ExceptionRoutedEventArgs e)
         {
 
         }
